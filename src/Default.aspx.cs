@@ -43,6 +43,10 @@ namespace TabstripAjax
                 // Click handler in place so ASP.NET can route the button's postback event; built
                 // only on the first load, the click would be lost.
                 Test();
+                if (ViewState["tabs"] != null)
+                {
+                    CreateTabTemp();
+                }
             }
             catch (Exception ex)
             {
@@ -94,7 +98,10 @@ namespace TabstripAjax
 
         void button_Click(object sender, EventArgs e)
         {
-            CreateTabTemp();
+            if (tap == null)
+            {
+                CreateTabTemp();
+            }
         }
 
 
@@ -103,8 +110,8 @@ namespace TabstripAjax
 
         private void CreateTabTemp()
         {
-            // The tab strip exists only on the request that handled the click; nothing recreates
-            // it, so later postbacks have no tabs to raise TabClick.
+            // Remembered so that OnLoad builds the strip again on later postbacks, for TabClick.
+            ViewState["tabs"] = true;
             tap = new RadTabStrip();
             tap.TabClick += tap_TabClick;
             tap.ID = "fdasdfasdf";
