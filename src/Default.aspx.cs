@@ -45,7 +45,7 @@ namespace TabstripAjax
                 Test();
                 if (ViewState["tabs"] != null)
                 {
-                    CreateTabTemp();
+                    CreateTabStrip();
                 }
             }
             catch (Exception ex)
@@ -98,29 +98,29 @@ namespace TabstripAjax
 
         void button_Click(object sender, EventArgs e)
         {
-            if (tap == null)
+            if (tabStrip == null)
             {
-                CreateTabTemp();
+                CreateTabStrip();
             }
         }
 
 
 
-        RadTabStrip tap;
+        RadTabStrip tabStrip;
 
-        private void CreateTabTemp()
+        private void CreateTabStrip()
         {
             // Remembered so that OnLoad builds the strip again on later postbacks, for TabClick.
             ViewState["tabs"] = true;
-            tap = new RadTabStrip();
-            tap.TabClick += tap_TabClick;
-            tap.ID = "fdasdfasdf";
-            tap.EnableAjaxSkinRendering = true;
+            tabStrip = new RadTabStrip();
+            tabStrip.TabClick += tabStrip_TabClick;
+            tabStrip.ID = "tabStrip";
+            tabStrip.EnableAjaxSkinRendering = true;
             InitTabs();
-            panelTest.Controls.Add(tap);
+            panelTest.Controls.Add(tabStrip);
         }
 
-        void tap_TabClick(object sender, RadTabStripEventArgs e)
+        void tabStrip_TabClick(object sender, RadTabStripEventArgs e)
         {
             string z = e.Tab.Value.ToString();
         }
@@ -131,7 +131,7 @@ namespace TabstripAjax
             {
                 // Text is "tab_0" to "tab_4" and Value is "0" to "4".
                 RadTab Radtab = new RadTab("tab_" + g, g.ToString());
-                tap.Tabs.Add(Radtab);
+                tabStrip.Tabs.Add(Radtab);
             }
         }
 
