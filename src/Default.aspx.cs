@@ -8,7 +8,7 @@ namespace TabstripAjax
 {
     public partial class _Default : System.Web.UI.Page
     {
-        private AjaxSetting ajaxSetting2;
+        private AjaxSetting ajaxSetting;
 
         /// <summary>
         /// Settings are added in OnInit, before the manager renders, so the panel is AJAX-enabled
@@ -29,9 +29,9 @@ namespace TabstripAjax
             }
         }
 
-        private void DisplayErrors(string p)
+        private void DisplayErrors(string message)
         {
-            throw new InvalidOperationException(p);
+            throw new InvalidOperationException(message);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -42,7 +42,7 @@ namespace TabstripAjax
                 // Rebuilding the panel on every load, postbacks included, keeps the IDs and the
                 // Click handler in place so ASP.NET can route the button's postback event; built
                 // only on the first load, the click would be lost.
-                Test();
+                CreatePanel();
                 if (ViewState["tabs"] != null)
                 {
                     CreateTabStrip();
@@ -60,23 +60,23 @@ namespace TabstripAjax
         private void RegisterUpdateControl()
         {
 
-            ajaxSetting2 = new AjaxSetting();
-            // Must match the ID given to the panel in Test(), or the AJAX request will not update
-            // it.
-            ajaxSetting2.AjaxControlID = "panelTest_ID";
-            AjaxUpdatedControl rep = new AjaxUpdatedControl();
-            rep.ControlID = "panelTest_ID";
-            rep.LoadingPanelID = this.ID + "loadingPanel";
-            ajaxSetting2.UpdatedControls.Add(rep);
+            ajaxSetting = new AjaxSetting();
+            // Must match the ID given to the panel in CreatePanel(), or the AJAX request will not
+            // update it.
+            ajaxSetting.AjaxControlID = "panelTest_ID";
+            AjaxUpdatedControl updatedControl = new AjaxUpdatedControl();
+            updatedControl.ControlID = "panelTest_ID";
+            updatedControl.LoadingPanelID = this.ID + "loadingPanel";
+            ajaxSetting.UpdatedControls.Add(updatedControl);
 
 
 
-            radAjaxManager.AjaxSettings.Add(ajaxSetting2);
+            radAjaxManager.AjaxSettings.Add(ajaxSetting);
         } 
 
 
 
-        private void Test()
+        private void CreatePanel()
         {
             panelTest = new Panel();
 
@@ -127,10 +127,10 @@ namespace TabstripAjax
 
         private void InitTabs()
         {
-            for (int g = 0; g < 5; g++)
+            for (int i = 0; i < 5; i++)
             {
                 // Text is "tab_0" to "tab_4" and Value is "0" to "4".
-                RadTab Radtab = new RadTab("tab_" + g, g.ToString());
+                RadTab Radtab = new RadTab("tab_" + i, i.ToString());
                 tabStrip.Tabs.Add(Radtab);
             }
         }
