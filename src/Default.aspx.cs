@@ -87,7 +87,7 @@ namespace TabstripAjax
 
             panelTest.Controls.Add(textbox);
             
-            button = new System.Web.UI.WebControls.Button();
+            button = new Button();
             button.ID = "Button";
             button.Text = "Ok";
             button.Click += button_Click;
@@ -122,7 +122,7 @@ namespace TabstripAjax
 
         void tabStrip_TabClick(object sender, RadTabStripEventArgs e)
         {
-            string z = e.Tab.Value.ToString();
+            string value = e.Tab.Value;
         }
 
         private void InitTabs()
@@ -130,8 +130,7 @@ namespace TabstripAjax
             for (int i = 0; i < 5; i++)
             {
                 // Text is "tab_0" to "tab_4" and Value is "0" to "4".
-                RadTab Radtab = new RadTab("tab_" + i, i.ToString());
-                tabStrip.Tabs.Add(Radtab);
+                tabStrip.Tabs.Add(new RadTab("tab_" + i, i.ToString()));
             }
         }
 
